@@ -63,6 +63,17 @@ namespace DevExpress.XtraCharts
             }
         }
 
+        /// <summary>
+        /// Under Mono, Update paints only the window that it is called on, not its children: the
+        /// chart paints with its parent, so that the parent's Refresh shows it at once.
+        /// </summary>
+        protected override void OnParentChanged(System.EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null)
+                Parent.Paint += (sender, args) => Update();
+        }
+
         void ISupportInitialize.BeginInit()
         {
         }
