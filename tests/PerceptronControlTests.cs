@@ -20,10 +20,14 @@ namespace MachineLearningDemo.Tests
             _perceptron = _control;
         }
 
+        private ChartControl Chart
+        {
+            get { return _control.Controls.OfType<ChartControl>().Single(); }
+        }
+
         private IList<SeriesPoint> Points(string series)
         {
-            ChartControl chart = _control.Controls.OfType<ChartControl>().Single();
-            return chart.Series.Single(s => s.Name == series).Points;
+            return Chart.Series.Single(s => s.Name == series).Points;
         }
 
         private static void AssertAt(SeriesPoint expected, SeriesPoint actual)
@@ -54,7 +58,7 @@ namespace MachineLearningDemo.Tests
             AssertWithin(Points("Blue"), -0.9, 0.1);
             Assert.Empty(Points("Separator"));
             Assert.Empty(Points("CurrentPoint"));
-            XYDiagram diagram = _control.Controls.OfType<ChartControl>().Single().Diagram;
+            XYDiagram diagram = Chart.Diagram;
             Assert.Equal(-1.2, diagram.AxisX.Range.MinValue);
             Assert.Equal(1.2, diagram.AxisX.Range.MaxValue);
             Assert.Equal(-1.2, diagram.AxisY.Range.MinValue);
