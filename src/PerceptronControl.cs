@@ -116,7 +116,9 @@ namespace MachineLearningDemo
         public void Animate()
         {
             _i = -1;
-            while (_i < _reds.Rows * 2)
+            _a = Vector.Zeros(2);
+            _z = 0;
+            while (_i < _reds.Rows * 2 - 1)
             {
                 NextPoint();
                 // Refresh repaints right away, because Thread.Sleep blocks the message loop.
@@ -130,12 +132,12 @@ namespace MachineLearningDemo
                 Thread.Sleep(25);
             }
 
-            // The loop exits once _i reaches 2 * Rows, so 10 points per colour give a divisor of
-            // 20.
-            _w -= (_a / _i);
-            _b -= (_z / _i);
+            // The loop exits once _i reaches the last step, 2 * Rows - 1, so 10 points per colour
+            // give a divisor of 20.
+            _w -= (_a / (_i + 1));
+            _b -= (_z / (_i + 1));
 
-            UpdateSeparator();
+            ShowSeparator();
             Refresh();
         }
 
@@ -151,10 +153,12 @@ namespace MachineLearningDemo
 
             // A zero _w[1] would divide by zero, so the line is drawn flat instead.
             if (_w[1] != 0)
-                x1[1] = -(_w[0] * x1[0] - _b) / _w[1];
+                x1[1] = -(_w[0] * x1[0] + _b) / _w[1];
             else x1[1] = 0;
 
             Vector x2 = -x1;
+            if (_w[1] != 0)
+                x2[1] = -(_w[0] * x2[0] + _b) / _w[1];
 
 
             chartLinear.Series[LIN_SERIES].Points.Add(new SeriesPoint(x1[0], x1[1]));

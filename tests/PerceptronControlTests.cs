@@ -36,6 +36,16 @@ namespace MachineLearningDemo.Tests
             Assert.Equal(expected.Value, actual.Value);
         }
 
+        /// <summary>
+        /// Weights of -red and a bias of -1, or any non-zero multiple of them, have the boundary
+        /// red · p + 1 = 0.
+        /// </summary>
+        private static void AssertOnBoundaryOf(SeriesPoint red, IList<SeriesPoint> line)
+        {
+            Assert.Equal(2, line.Count);
+            Assert.All(line, p => Assert.Equal(0, red.Argument * p.Argument + red.Value * p.Value + 1, 9));
+        }
+
         private static void AssertWithin(IList<SeriesPoint> points, double min, double max)
         {
             Assert.All(points, p =>
@@ -109,11 +119,9 @@ namespace MachineLearningDemo.Tests
             _perceptron.UpdateSeparator();
 
             SeriesPoint[] line = Points("Separator").ToArray();
-            Assert.Equal(2, line.Length);
             Assert.Equal(5, line[0].Argument);
             Assert.Equal(-5, line[1].Argument);
-            Assert.All(line, p => Assert.NotEqual(0, p.Value));
-            Assert.All(line, p => Assert.False(double.IsNaN(p.Value) || double.IsInfinity(p.Value)));
+            AssertOnBoundaryOf(Points("Red")[0], line);
 
             // The updated weights classify the same point correctly, so nothing is redrawn.
             _perceptron.UpdateSeparator();
@@ -141,6 +149,14 @@ namespace MachineLearningDemo.Tests
             int blueAbove = Points("Blue").Count(above);
             int onOwnSide = Math.Max(redAbove + (10 - blueAbove), blueAbove + (10 - redAbove));
             Assert.InRange(onOwnSide, 14, 20);
+
+            // With one point per colour the averaged weights are half of the first update, whether
+            // the blue point updates them or not, and a second run ends on them again.
+            _perceptron.LoadPoints(1);
+            _perceptron.Animate();
+            AssertOnBoundaryOf(Points("Red")[0], Points("Separator"));
+            _perceptron.Animate();
+            AssertOnBoundaryOf(Points("Red")[0], Points("Separator"));
         }
     }
 }
