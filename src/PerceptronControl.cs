@@ -38,8 +38,6 @@ namespace MachineLearningDemo
 
         public void LoadPoints(int size)
         {
-            int points = size;
-
             _w = Vector.Zeros(2);
             _a = Vector.Zeros(2);
             _b = _z = 0;
@@ -51,10 +49,10 @@ namespace MachineLearningDemo
             chartLinear.Series[POT_SERIES].Points.Clear();
 
             // Initialize new random points
-            _reds = Matrix.Rand(points, 2, 0) - (0.1);
-            _blue = Matrix.Rand(points, 2, 0) - (0.9);
+            _reds = Matrix.Rand(size, 2, 0) - 0.1;
+            _blue = Matrix.Rand(size, 2, 0) - 0.9;
 
-            for (int i = 0; i < points; i++)
+            for (int i = 0; i < size; i++)
             {
                 chartLinear.Series[RED_SERIES].Points.Add(new SeriesPoint(_reds[i, 0], _reds[i, 1]));
                 chartLinear.Series[BLU_SERIES].Points.Add(new SeriesPoint(_blue[i, 0], _blue[i, 1]));
@@ -134,8 +132,8 @@ namespace MachineLearningDemo
 
             // The loop exits once _i reaches the last step, 2 * Rows - 1, so 10 points per colour
             // give a divisor of 20.
-            _w -= (_a / (_i + 1));
-            _b -= (_z / (_i + 1));
+            _w -= _a / (_i + 1);
+            _b -= _z / (_i + 1);
 
             ShowSeparator();
             Refresh();
@@ -170,10 +168,10 @@ namespace MachineLearningDemo
         private void SetChartShape()
         {
             XYDiagram diagram = chartLinear.Diagram as XYDiagram;
-            diagram.AxisX.Range.MinValue = (-1.2);
+            diagram.AxisX.Range.MinValue = -1.2;
             diagram.AxisX.Range.MaxValue = 1.2;
 
-            diagram.AxisY.Range.MinValue = (-1.2);
+            diagram.AxisY.Range.MinValue = -1.2;
             diagram.AxisY.Range.MaxValue = 1.2;
         }
     }
